@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+
+namespace Command
+{
+    public class CmdRestar : ICommand
+    {
+        private int _valor1 = 0;
+        private int _valor2 = 0;
+        private int _resultado = 0;
+
+        public CmdRestar(int valor1, int valor2)
+        {
+            _valor1 = valor1;
+            _valor2 = valor2;
+        }
+
+        public void Hacer() { _resultado = _valor1 - _valor2; }
+        /// <summary>
+        /// Undo leaves valor1 in the result, not the previous screen value. For example, 7 - 3 = 4,
+        /// then 4 + 3 = 7.
+        /// </summary>
+        public void DesHacer() { _resultado += _valor2; }
+        public int Valor1 { get {return _valor1;} }
+        public int Valor2 { get {return _valor2;} }
+        public int Resultado { get { return _resultado; } }
+        public override string ToString() { return _resultado.ToString(); }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Singleton
+{
+	public class NullConcreta : ClaseBase
+	{	
+		public NullConcreta()  : base (-100)
+		{
+		}
+	}
+}
