@@ -1,3 +1,4 @@
+using System;
 using FacadeInterfaces;
 
 namespace FacadeServidor
@@ -9,19 +10,19 @@ namespace FacadeServidor
         /// callers reach them only through Facade.Hacer.
         /// </summary>
         internal ClaseA() { }
-        public void Metodo1() { }
+        public void Metodo1() { Console.WriteLine("Metodo1"); }
     }
 
     public class ClaseB
     {
         internal ClaseB() { }
-        public void Metodo2() { }
+        public void Metodo2() { Console.WriteLine("Metodo2"); }
     }
 
     public class ClaseC
     {
         internal ClaseC() { }
-        public void Metodo3() { }
+        public void Metodo3() { Console.WriteLine("Metodo3"); }
     }
 
     public class Facade : IFacada

@@ -1,0 +1,7 @@
+namespace FacadeInterfaces
+{
+    public interface IFacada
+    {
+        void Hacer();
+    }
+}
