@@ -1,7 +1,6 @@
 // Stand-in for the OLE DB layer, which Mono does not implement. Compiled into 001, these types take
 // the place of System.Data's: like the SQL Server OLE DB provider, they talk to SQL Server, here by
 // handing the work on to SqlClient with the connection string less its Provider.
-using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 
