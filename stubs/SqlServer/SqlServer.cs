@@ -15,6 +15,7 @@ namespace SqlServer
 {
 	internal class Program
 	{
+		const string Nombre = "SqlServer";
 		static SqliteConnection _db;
 
 		static void Main(string[] args)
@@ -120,12 +121,11 @@ namespace SqlServer
 		static byte[] LoginAck()
 		{
 			BinaryWriter w = new BinaryWriter(new MemoryStream());
-			byte[] programa = Encoding.Unicode.GetBytes("SqlServer");
 			w.Write((byte)0xAD);
-			w.Write((ushort)(1 + 4 + 1 + programa.Length + 4));
+			w.Write((ushort)(1 + 4 + 1 + Nombre.Length * 2 + 4));
 			w.Write((byte)0x01);
 			w.Write(new byte[] { 0x74, 0x00, 0x00, 0x04 });
-			EscribirNombre(w, "SqlServer");
+			EscribirNombre(w, Nombre);
 			w.Write(new byte[] { 1, 0, 0, 0 });
 			Done(w, 0x00, 0);
 			return ((MemoryStream)w.BaseStream).ToArray();
@@ -179,15 +179,14 @@ namespace SqlServer
 			{
 				w = new BinaryWriter(new MemoryStream());
 				byte[] texto = Encoding.Unicode.GetBytes(e.Message);
-				byte[] servidor = Encoding.Unicode.GetBytes("SqlServer");
 				w.Write((byte)0xAA);
-				w.Write((ushort)(4 + 1 + 1 + 2 + texto.Length + 1 + servidor.Length + 1 + 4));
+				w.Write((ushort)(4 + 1 + 1 + 2 + texto.Length + 1 + Nombre.Length * 2 + 1 + 4));
 				w.Write(50000);
 				w.Write((byte)1);
 				w.Write((byte)16);
 				w.Write((ushort)(texto.Length / 2));
 				w.Write(texto);
-				EscribirNombre(w, "SqlServer");
+				EscribirNombre(w, Nombre);
 				w.Write((byte)0);
 				w.Write(1);
 				Done(w, 0x02, 0);
