@@ -75,6 +75,7 @@ namespace Tests
                 Click(form, "btnMacro");
                 Assert.Equal("105", Text(form, "txtResultado"));
                 Assert.Equal("2", Text(form, "lblDesHacer"));
+                Assert.Equal("0", Text(form, "lblRehacer"));
                 Click(form, "btnDeshacer");
                 Assert.Equal("5", Text(form, "txtResultado"));
                 Click(form, "button2");

@@ -171,8 +171,11 @@ namespace Command
 			this.txtResultado.Text = cmdSum.ToString();
 			// Grabamos la operacion en la cola correspondiente
 			_Undo.Push(cmdSum);
+			// A new operation drops the undone ones, which no longer follow it
+			_Redo.Clear();
 			// Actualizamos el indicador de acciones pendientes a deshacer
 			this.lblDesHacer.Text = _Undo.Count.ToString();
+			this.lblRehacer.Text = _Redo.Count.ToString();
 		}
 
 		private void btnRestar_Click(object sender, System.EventArgs e)
@@ -185,8 +188,11 @@ namespace Command
 			this.txtResultado.Text = cmdSum.ToString();
 			// Grabamos la operacion en la cola correspondiente
 			_Undo.Push(cmdSum);
+			// A new operation drops the undone ones, which no longer follow it
+			_Redo.Clear();
 			// Actualizamos el indicador de acciones pendientes a deshacer
 			this.lblDesHacer.Text = _Undo.Count.ToString();
+			this.lblRehacer.Text = _Redo.Count.ToString();
 		}
 
 		private void btnDeshacer_Click(object sender, System.EventArgs e)

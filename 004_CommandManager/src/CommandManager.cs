@@ -67,7 +67,7 @@ namespace CommandManager
 					// Hacer recomputes from the stored operands, restoring the result from before
 					// the undo.
 					cmd.Hacer();
-					this.AgregarUndo(cmd);
+					this._Undo.Push(cmd);
 				}
 			}
 			else
@@ -119,9 +119,13 @@ namespace CommandManager
 		{
 			return new CmdMacro();
 		}
+		/// <summary>
+		/// Stores a new command; the steps undone before it no longer follow it, so they can't be redone.
+		/// </summary>
 		public void AgregarUndo(ICommand cmd)
 		{
 			this._Undo.Push(cmd);
+			this._Redo.Clear();
 
 		}
 		public void AgregarRedo(ICommand cmd)
