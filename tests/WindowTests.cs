@@ -27,7 +27,7 @@ namespace Tests
                 Assert.Equal("7", Text(form, "txtResultado"));
                 Assert.Equal("1", Text(form, "lblDesHacer"));
                 Assert.Equal("1", Text(form, "lblRehacer"));
-                Click(form, "button1");
+                Click(form, "btnRehacer");
                 Assert.Equal("4", Text(form, "txtResultado"));
                 Assert.Equal("2", Text(form, "lblDesHacer"));
                 Assert.Equal("0", Text(form, "lblRehacer"));
@@ -55,7 +55,7 @@ namespace Tests
             using (Form form = new CommandManager.Form1())
             {
                 form.Show();
-                Click(form, "button2");
+                Click(form, "btnLimpiar");
                 Type(form, "txtv2", "5");
                 Click(form, "btnSumar");
                 Click(form, "btnSumar");
@@ -65,10 +65,10 @@ namespace Tests
                 Assert.Equal("3", Text(form, "lblDesHacer"));
                 Click(form, "btnDeshacer");
                 Assert.Equal("10", Text(form, "txtResultado"));
-                Click(form, "button1");
+                Click(form, "btnRehacer");
                 Assert.Equal("7", Text(form, "txtResultado"));
                 ((NumericUpDown)form.Controls["nudDesHacer"]).Value = 2;
-                Click(form, "button3");
+                Click(form, "btnDeshacerCantidad");
                 Assert.Equal("5", Text(form, "txtResultado"));
                 Assert.Equal("1", Text(form, "lblDesHacer"));
                 Assert.Equal("2", Text(form, "lblRehacer"));
@@ -78,7 +78,7 @@ namespace Tests
                 Assert.Equal("0", Text(form, "lblRehacer"));
                 Click(form, "btnDeshacer");
                 Assert.Equal("5", Text(form, "txtResultado"));
-                Click(form, "button2");
+                Click(form, "btnLimpiar");
                 Assert.Equal("0", Text(form, "txtResultado"));
                 Assert.Equal("0", Text(form, "lblDesHacer"));
                 Assert.Equal("0", Text(form, "lblRehacer"));

@@ -21,7 +21,7 @@ namespace Command
 		private System.Windows.Forms.TextBox txtv2;
 		private System.Windows.Forms.TextBox txtResultado;
 		private System.Windows.Forms.Button btnDeshacer;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button btnRehacer;
 		private System.Windows.Forms.Label lblDesHacer;
 		private System.Windows.Forms.Label lblRehacer;
 		private System.Windows.Forms.Button btnRestar;
@@ -52,7 +52,7 @@ namespace Command
 			this.txtv2 = new System.Windows.Forms.TextBox();
 			this.txtResultado = new System.Windows.Forms.TextBox();
 			this.btnDeshacer = new System.Windows.Forms.Button();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnRehacer = new System.Windows.Forms.Button();
 			this.lblDesHacer = new System.Windows.Forms.Label();
 			this.lblRehacer = new System.Windows.Forms.Label();
 			this.btnRestar = new System.Windows.Forms.Button();
@@ -98,13 +98,13 @@ namespace Command
 			this.btnDeshacer.Text = "Deshacer";
 			this.btnDeshacer.Click += new System.EventHandler(this.btnDeshacer_Click);
 			// 
-			// button1
+			// btnRehacer
 			// 
-			this.button1.Location = new System.Drawing.Point(184, 128);
-			this.button1.Name = "button1";
-			this.button1.TabIndex = 5;
-			this.button1.Text = "Rehacer";
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.btnRehacer.Location = new System.Drawing.Point(184, 128);
+			this.btnRehacer.Name = "btnRehacer";
+			this.btnRehacer.TabIndex = 5;
+			this.btnRehacer.Text = "Rehacer";
+			this.btnRehacer.Click += new System.EventHandler(this.btnRehacer_Click);
 			// 
 			// lblDesHacer
 			// 
@@ -136,7 +136,7 @@ namespace Command
 				this.btnRestar,
 				this.lblRehacer,
 				this.lblDesHacer,
-				this.button1,
+				this.btnRehacer,
 				this.btnDeshacer,
 				this.txtResultado,
 				this.txtv2,
@@ -215,7 +215,7 @@ namespace Command
 			this.lblRehacer.Text = _Redo.Count.ToString();
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnRehacer_Click(object sender, System.EventArgs e)
 		{
 			// Debemos controlar que haya algo en la cola REDO
 			if (_Redo.Count>0)

@@ -16,12 +16,12 @@ namespace CommandManager
 		private System.Windows.Forms.TextBox txtv2;
 		private System.Windows.Forms.TextBox txtResultado;
 		private System.Windows.Forms.Button btnDeshacer;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button btnRehacer;
 		private System.Windows.Forms.Label lblDesHacer;
 		private System.Windows.Forms.Label lblRehacer;
 		private System.Windows.Forms.Button btnRestar;
-		private System.Windows.Forms.Button button2;
-		private System.Windows.Forms.Button button3;
+		private System.Windows.Forms.Button btnLimpiar;
+		private System.Windows.Forms.Button btnDeshacerCantidad;
 		private System.Windows.Forms.NumericUpDown nudDesHacer;
 		private System.Windows.Forms.Button btnMacro;
 
@@ -64,12 +64,12 @@ namespace CommandManager
 			this.txtv2 = new System.Windows.Forms.TextBox();
 			this.txtResultado = new System.Windows.Forms.TextBox();
 			this.btnDeshacer = new System.Windows.Forms.Button();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnRehacer = new System.Windows.Forms.Button();
 			this.lblDesHacer = new System.Windows.Forms.Label();
 			this.lblRehacer = new System.Windows.Forms.Label();
 			this.btnRestar = new System.Windows.Forms.Button();
-			this.button2 = new System.Windows.Forms.Button();
-			this.button3 = new System.Windows.Forms.Button();
+			this.btnLimpiar = new System.Windows.Forms.Button();
+			this.btnDeshacerCantidad = new System.Windows.Forms.Button();
 			this.nudDesHacer = new System.Windows.Forms.NumericUpDown();
 			this.btnMacro = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.nudDesHacer)).BeginInit();
@@ -107,13 +107,13 @@ namespace CommandManager
 			this.btnDeshacer.Text = "Deshacer";
 			this.btnDeshacer.Click += new System.EventHandler(this.btnDeshacer_Click);
 			// 
-			// button1
+			// btnRehacer
 			// 
-			this.button1.Location = new System.Drawing.Point(184, 128);
-			this.button1.Name = "button1";
-			this.button1.TabIndex = 5;
-			this.button1.Text = "Rehacer";
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.btnRehacer.Location = new System.Drawing.Point(184, 128);
+			this.btnRehacer.Name = "btnRehacer";
+			this.btnRehacer.TabIndex = 5;
+			this.btnRehacer.Text = "Rehacer";
+			this.btnRehacer.Click += new System.EventHandler(this.btnRehacer_Click);
 			// 
 			// lblDesHacer
 			// 
@@ -137,21 +137,21 @@ namespace CommandManager
 			this.btnRestar.Text = "Restar";
 			this.btnRestar.Click += new System.EventHandler(this.btnRestar_Click);
 			// 
-			// button2
+			// btnLimpiar
 			// 
-			this.button2.Location = new System.Drawing.Point(320, 48);
-			this.button2.Name = "button2";
-			this.button2.TabIndex = 9;
-			this.button2.Text = "Limpìar";
-			this.button2.Click += new System.EventHandler(this.button2_Click);
+			this.btnLimpiar.Location = new System.Drawing.Point(320, 48);
+			this.btnLimpiar.Name = "btnLimpiar";
+			this.btnLimpiar.TabIndex = 9;
+			this.btnLimpiar.Text = "Limpìar";
+			this.btnLimpiar.Click += new System.EventHandler(this.btnLimpiar_Click);
 			// 
-			// button3
+			// btnDeshacerCantidad
 			// 
-			this.button3.Location = new System.Drawing.Point(328, 104);
-			this.button3.Name = "button3";
-			this.button3.TabIndex = 10;
-			this.button3.Text = "DesHacer";
-			this.button3.Click += new System.EventHandler(this.button3_Click);
+			this.btnDeshacerCantidad.Location = new System.Drawing.Point(328, 104);
+			this.btnDeshacerCantidad.Name = "btnDeshacerCantidad";
+			this.btnDeshacerCantidad.TabIndex = 10;
+			this.btnDeshacerCantidad.Text = "DesHacer";
+			this.btnDeshacerCantidad.Click += new System.EventHandler(this.btnDeshacerCantidad_Click);
 			// 
 			// nudDesHacer
 			// 
@@ -166,7 +166,7 @@ namespace CommandManager
 			this.btnMacro.Name = "btnMacro";
 			this.btnMacro.TabIndex = 12;
 			this.btnMacro.Text = "Macro";
-			this.btnMacro.Click += new System.EventHandler(this.button4_Click);
+			this.btnMacro.Click += new System.EventHandler(this.btnMacro_Click);
 			// 
 			// Form1
 			// 
@@ -174,12 +174,12 @@ namespace CommandManager
 			this.ClientSize = new System.Drawing.Size(528, 174);
 			this.Controls.Add(this.btnMacro);
 			this.Controls.Add(this.nudDesHacer);
-			this.Controls.Add(this.button3);
-			this.Controls.Add(this.button2);
+			this.Controls.Add(this.btnDeshacerCantidad);
+			this.Controls.Add(this.btnLimpiar);
 			this.Controls.Add(this.btnRestar);
 			this.Controls.Add(this.lblRehacer);
 			this.Controls.Add(this.lblDesHacer);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.btnRehacer);
 			this.Controls.Add(this.btnDeshacer);
 			this.Controls.Add(this.txtResultado);
 			this.Controls.Add(this.txtv2);
@@ -240,7 +240,7 @@ namespace CommandManager
 			this.nudDesHacer.Maximum=CommandManager.GetInstance().CantidadUndo();
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnRehacer_Click(object sender, System.EventArgs e)
 		{
 			// Redo(1) throws when nothing has been undone.
 			ICommand cmd=CommandManager.GetInstance().Redo(1);
@@ -261,7 +261,7 @@ namespace CommandManager
 			
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void btnLimpiar_Click(object sender, System.EventArgs e)
 		{
 			// Clearing both stacks means no step before this reset can be undone or redone.
 			this._currentValue=0;
@@ -269,7 +269,7 @@ namespace CommandManager
 			this.ActualizarContadores();
 		}
 
-		private void button3_Click(object sender, System.EventArgs e)
+		private void btnDeshacerCantidad_Click(object sender, System.EventArgs e)
 		{
 			//deshacer el numero de operacioens que indique el nup
 			ICommand cmd=CommandManager.GetInstance().Undo((int)this.nudDesHacer.Value);
@@ -282,7 +282,7 @@ namespace CommandManager
 		/// Each sum is built from the same starting value, not chained; from 10 the results are 15,
 		/// then 110 eight times, and the macro ends at 110.
 		/// </summary>
-		private void button4_Click(object sender, System.EventArgs e)
+		private void btnMacro_Click(object sender, System.EventArgs e)
 		{
 			//Crear un comando macro
 			ICommand cmdMacro=CommandManager.GetInstance().CrearMacro();
