@@ -182,12 +182,12 @@ namespace Command
 		{
 			// The same parsing rule applies as for Sumar: a failed parse leaves the stacks
 			// untouched.
-			ICommand cmdSum = new CmdRestar(int.Parse(this.txtv1.Text), int.Parse(this.txtv2.Text));
+			ICommand cmdRestar = new CmdRestar(int.Parse(this.txtv1.Text), int.Parse(this.txtv2.Text));
 			// Ejecutamos el comando
-			cmdSum.Hacer();
-			this.txtResultado.Text = cmdSum.ToString();
+			cmdRestar.Hacer();
+			this.txtResultado.Text = cmdRestar.ToString();
 			// Grabamos la operacion en la cola correspondiente
-			_Undo.Push(cmdSum);
+			_Undo.Push(cmdRestar);
 			// A new operation drops the undone ones, which no longer follow it
 			_Redo.Clear();
 			// Actualizamos el indicador de acciones pendientes a deshacer
