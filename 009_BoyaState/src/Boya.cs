@@ -58,9 +58,7 @@ namespace BoyaState
 		/// </summary>
 		public TimeSpan TiempoEnEstado()
 		{
-			DateTime now = DateTime.Now;
-			DateTime horaInicio = this._estado.HoraInicio;
-			return now - horaInicio;
+			return DateTime.Now - this._estado.HoraInicio;
 		}
 
 		private void ChequearNivel()
@@ -87,9 +85,9 @@ namespace BoyaState
 		{
 			// ArrayList is not guarded, so an observer that calls Quitar during Actualizar would
 			// change the collection mid-loop.
-			foreach (IBoyaObservador _BoyaObservador in this._BoyaObservadores)
+			foreach (IBoyaObservador observador in this._BoyaObservadores)
 			{
-				_BoyaObservador.Actualizar(this);
+				observador.Actualizar(this);
 			}
 		}
 	}
